@@ -38,6 +38,10 @@ namespace GlslShaderJsonConverter
                 {
                     if (chr != 0x0A && chr != 0x0D && chr != 0x09)
                     {
+                        if (chr == 0x22 || chr == 0x5C)
+                        {
+                            script.Append("\\");
+                        }
                         script.Append((char)chr);
                     }
                     else

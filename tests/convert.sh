@@ -12,12 +12,12 @@ cat > GlslShaders.xml <<'XML'
 </GlslShaders>
 XML
 printf 'void main() {\r\n\tgl_Position = vec4(0.0);\n}\n' > vs.glsl
-printf 'void main() {}' > fs.glsl
+printf '#define A 1 \\\n// "q"\nvoid main() {}' > fs.glsl
 echo x | timeout 60 script -qec "dotnet bin/GlslShaderJsonConverter.dll" /dev/null > out.txt
 passed=0; failed=0
 check() { if "$@"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAIL: $*"; fi; }
 check cmp vs.json <(printf %s '{"name": "vs","type": "x-shader/x-vertex","script": "void main() {   gl_Position = vec4(0.0); } "}')
-check cmp fs.json <(printf %s '{"name": "fs","type": "x-shader/x-fragment","script": "void main() {}"}')
+check cmp fs.json <(printf %s '{"name": "fs","type": "x-shader/x-fragment","script": "#define A 1 \\ // \"q\" void main() {}"}')
 check grep -qw '2 shaders converted to JSON' out.txt
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
