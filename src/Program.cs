@@ -31,7 +31,7 @@ namespace GlslShaderJsonConverter
                 script.Append(string.Format("\"name\": \"{0}\",", shader.Name));
                 script.Append(string.Format("\"type\": \"{0}\",", shader.Type));
 
-                script.Append(string.Format("\"script\": \""));
+                script.Append("\"script\": \"");
                 reader = new StreamReader(shader.FileName);
                 while ((chr = reader.Read()) != -1)
                 {
